@@ -222,14 +222,17 @@ namespace XMLViewer
                     // Uses the full path chosen in the dialog as href, and overwrites the user's
                     // clipboard.
                     Clipboard.SetText("<?xml-stylesheet type=\"text/xsl\" href=\"" + openDialog.FileName + "\"" );
-                    tbViewer.Find(fileName);
+                    // Find only returns the index under Mono, so the match is selected here.
+                    tbViewer.Select(tbViewer.Find(fileName), fileName.Length);
                     tbViewer.Paste();
                 }
                 else
                 {
                     // Selects the first "?>", normally the end of the XML declaration; the paste
-                    // puts it back followed by the new instruction.
-                    tbViewer.Find("?>");
+                    // puts it back followed by the new instruction. Without one, it goes in at the caret.
+                    int end = tbViewer.Find("?>");
+                    if (end >= 0)
+                        tbViewer.Select(end, 2);
                     Clipboard.SetText("?>\r<?xml-stylesheet type=\"text/xsl\" href=\"" + openDialog.FileName + "\"?>");
                     tbViewer.Paste();
                 }
