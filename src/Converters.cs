@@ -140,38 +140,48 @@ namespace XMLViewer
         /// <param name="targetPath">saving path</param>
         public static void convertToCSV(DataTable dt, string targetPath)
         {
-            StreamWriter outFile = new StreamWriter(targetPath);
-            string str = "";
-            for (int i = 0; i < dt.Columns.Count - 1; i++)
+            using (StreamWriter outFile = new StreamWriter(targetPath))
             {
-                if (checkSym(dt.Columns[i].ToString()))
+                string str = "";
+                for (int i = 0; i < dt.Columns.Count - 1; i++)
                 {
-                    // Quotes are doubled inside the quoted field, so say "hi" becomes "say
-                    // ""hi""".
-                    str += "\"" + dt.Columns[i].ToString().Replace("\"", "\"\"") + "\",";
+                    if (checkSym(dt.Columns[i].ToString()))
+                    {
+                        // Quotes are doubled inside the quoted field, so say "hi" becomes "say
+                        // ""hi""".
+                        str += "\"" + dt.Columns[i].ToString().Replace("\"", "\"\"") + "\",";
+                    }
+                    else
+                    {
+                        str += dt.Columns[i] + ",";
+                    }
+                }
+                // The last column is written without a trailing comma; a table with no columns
+                // throws here.
+                if (checkSym(dt.Columns[dt.Columns.Count - 1].ToString()))
+                {
+                    str += "\"" + dt.Columns[dt.Columns.Count - 1].ToString().Replace("\"", "\"\"") + "\"";
                 }
                 else
                 {
-                    str += dt.Columns[i] + ",";
+                    str += dt.Columns[dt.Columns.Count - 1];
                 }
+                outFile.WriteLine(str);
+                foreach (DataRow row in dt.Rows)
+                {
+                    // Row values are quoted as the column names are, then joined with commas.
+                    object[] values = row.ItemArray;
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        if (checkSym(values[i].ToString()))
+                        {
+                            values[i] = "\"" + values[i].ToString().Replace("\"", "\"\"") + "\"";
+                        }
+                    }
+                    outFile.WriteLine(convertArrayToString(values, ','));
+                }
+                outFile.Close();
             }
-            // The last column is written without a trailing comma; a table with no columns throws
-            // here.
-            if (checkSym(dt.Columns[dt.Columns.Count - 1].ToString()))
-            {
-                str += "\"" + dt.Columns[dt.Columns.Count - 1].ToString().Replace("\"", "\"\"") + "\"";
-            }
-            else
-            {
-                str += dt.Columns[dt.Columns.Count - 1];
-            }
-            outFile.WriteLine(str);
-            foreach (DataRow row in dt.Rows)
-            {
-                // Row values are joined with commas and written without quoting.
-                outFile.WriteLine(convertArrayToString(row.ItemArray, ','));
-            }
-            outFile.Close();
         }   
         #endregion
     }

@@ -160,10 +160,12 @@ namespace XMLViewer
             {
                 // Overwrites the opened file with the box text; any failure only shows a message
                 // and leaves the menu as it was.
-                StreamWriter sw = new StreamWriter(source);
-                sw.Flush();
-                sw.Write(tbViewer.Text);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(source))
+                {
+                    sw.Flush();
+                    sw.Write(tbViewer.Text);
+                    sw.Close();
+                }
 
                 saveToolStripMenuItem1.ForeColor = Color.DarkRed;
                 saveToolStripMenuItem1.Text = "Saved";                
@@ -188,10 +190,12 @@ namespace XMLViewer
                 {
                     // The form keeps its source path, so a later plain Save still writes to the
                     // originally opened file, not this one.
-                    StreamWriter sw = new StreamWriter(saveDialog.FileName);
-                    sw.Flush();
-                    sw.Write(tbViewer.Text);
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(saveDialog.FileName))
+                    {
+                        sw.Flush();
+                        sw.Write(tbViewer.Text);
+                        sw.Close();
+                    }
 
                     saveToolStripMenuItem1.ForeColor = Color.DarkRed;
                     saveToolStripMenuItem1.Text = "Saved";   
@@ -229,11 +233,19 @@ namespace XMLViewer
                 else
                 {
                     // Selects the first "?>", normally the end of the XML declaration; the paste
-                    // puts it back followed by the new instruction. Without one, it goes in at the caret.
+                    // puts it back followed by the new instruction. Without one, the instruction
+                    // goes in at the start of the document.
                     int end = tbViewer.Find("?>");
                     if (end >= 0)
+                    {
                         tbViewer.Select(end, 2);
-                    Clipboard.SetText("?>\r<?xml-stylesheet type=\"text/xsl\" href=\"" + openDialog.FileName + "\"?>");
+                        Clipboard.SetText("?>\r<?xml-stylesheet type=\"text/xsl\" href=\"" + openDialog.FileName + "\"?>");
+                    }
+                    else
+                    {
+                        tbViewer.Select(0, 0);
+                        Clipboard.SetText("<?xml-stylesheet type=\"text/xsl\" href=\"" + openDialog.FileName + "\"?>\r");
+                    }
                     tbViewer.Paste();
                 }
             }

@@ -458,13 +458,14 @@ namespace XMLViewer
                 if (res == DialogResult.OK)
                 {
                     FileInfo mc = new FileInfo(dlg.FileName);
-                    // The working copy is made before sourcePath and dt change. A failed copy
-                    // lands in the catch and leaves the previously loaded file in place. Any
-                    // earlier XMLTemp.xml is overwritten.
+                    // The working copy is made and the file read before sourcePath and dt
+                    // change. A failed copy or read lands in the catch and leaves the previously
+                    // loaded file in place. Any earlier XMLTemp.xml is overwritten.
                     mc.CopyTo(Application.StartupPath + @"\Temp\XMLTemp.xml",true);
+                    DataSet ds = new DataSet();
+                    ds.ReadXml(dlg.FileName);
                     sourcePath = dlg.FileName;
-                    dt = new DataSet();
-                    dt.ReadXml(dlg.FileName);
+                    dt = ds;
                     enableButtons();
                 }
             }

@@ -82,6 +82,12 @@ namespace XMLViewer.Tests
             Choose(second);
             menu("attachStylesheetToolStripMenuItem");
             Assert.AreEqual(attached.Replace(first, second), text.Text);
+
+            text.Text = "<catalog/>";
+            text.Select(5, 0);
+            Choose(first);
+            menu("attachStylesheetToolStripMenuItem");
+            Assert.AreEqual("<?xml-stylesheet type=\"text/xsl\" href=\"" + first + "\"?>\r<catalog/>", text.Text);
         }
     }
 }

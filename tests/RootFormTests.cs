@@ -41,7 +41,7 @@ namespace XMLViewer.Tests
         }
 
         [Test]
-        public void LoadNotXmlShowsErrorAndKeepsViewsHidden()
+        public void LoadNotXmlShowsErrorAndKeepsWhatWasLoaded()
         {
             Choose(Write("data.xml", "not xml"));
             string[] message = Message();
@@ -51,6 +51,15 @@ namespace XMLViewer.Tests
             {
                 Assert.IsFalse(Shown(view), view);
             }
+
+            LoadXml(Sample);
+            Choose(Write("broken.xml", "<catalog>\n<shelf><book id=\"2\">"));
+            message = Message();
+            Click(Get<PictureBox>(root, "buttonLoadXML"));
+            StringAssert.StartsWith("Sorry, XML file can't be read", message[0]);
+            Editor editor = Open<Editor>("butXMLEditor");
+            Assert.AreEqual(Sample, Get<RichTextBox>(editor, "tbViewer").Text);
+            Assert.AreEqual(2, Get<ToolStripMenuItem>(editor, "insertToolStripMenuItem").DropDownItems.Count);
         }
 
         [Test]

@@ -48,13 +48,13 @@ namespace XMLViewer.Tests
         [Test]
         public void TableViewSavesTableOnShowAsCsv()
         {
-            LoadXml(Sample.Replace("<author>", "<author><name>Doe</name><city>Rome</city></author>\n<author>"));
+            LoadXml(Sample.Replace("<author>", "<author><name>Doe, Jr.</name><city>\"Rome\"</city></author>\n<author>"));
             XMLTable table = Open<XMLTable>("butTableView");
             Get<ComboBox>(table, "cbTables").SelectedIndex = 1;
             string csv = Path.Combine(folder, "author.csv");
             Choose(csv);
             Get<ToolStripMenuItem>(table, "saveAsCSVToolStripMenuItem").PerformClick();
-            Assert.AreEqual("name,city\nDoe,Rome\nSmith,Oslo\n", File.ReadAllText(csv));
+            Assert.AreEqual("name,city\n\"Doe, Jr.\",\"\"\"Rome\"\"\"\nSmith,Oslo\n", File.ReadAllText(csv));
         }
 
         [Test]
