@@ -62,8 +62,7 @@ namespace XMLViewer
         {
             // Reads the whole file at once; the file is closed before the form is shown, so it
             // stays unlocked while editing.
-            StreamReader streamReader;
-            streamReader = new StreamReader(source);
+            StreamReader streamReader = new StreamReader(source);
 
             tbViewer.Text = streamReader.ReadToEnd();
             streamReader.Close();
@@ -82,13 +81,13 @@ namespace XMLViewer
             {
                 tblName = dsTables.Tables[i].TableName;
                 insertToolStripMenuItem.DropDownItems.Add(tblName);
-                insertToolStripMenuItem.DropDownItems[i].Click += new EventHandler(Editor_Click);
+                insertToolStripMenuItem.DropDownItems[i].Click += new EventHandler(insertTableToolStripMenuItem_Click);
             }
         }
         /// <summary>
         /// Adds simple template tags to file by clicking on it
         /// </summary>
-        private void Editor_Click(object sender, EventArgs e)
+        private void insertTableToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string template = "";
             // A ToolStripItem's ToString gives its text, which is the table name added in
@@ -123,7 +122,7 @@ namespace XMLViewer
         /// <summary>
         /// Cut selected text
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             tbViewer.Cut();
         }

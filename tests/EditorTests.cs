@@ -43,7 +43,7 @@ namespace XMLViewer.Tests
             menu("copyToolStripMenuItem");
             Assert.AreEqual("Alpha", Clipboard.GetText());
             text.Select(Sample.IndexOf("Smith"), 5);
-            menu("toolStripMenuItem1");
+            menu("cutToolStripMenuItem");
             Assert.AreEqual("Smith", Clipboard.GetText());
             Assert.AreEqual(Sample.Replace("Smith", ""), text.Text);
             text.Select(Sample.IndexOf("Alpha"), 5);
