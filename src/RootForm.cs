@@ -43,7 +43,7 @@ namespace XMLViewer
         public System.Windows.Forms.PictureBox butTreeView;
         private Label lbBack;
         
-        private DataSet dt;
+        private DataSet dsTables;
         private string sourcePath;
 		public RootForm()
 		{
@@ -424,8 +424,8 @@ namespace XMLViewer
         {
             // Create does nothing if Temp already exists, so a folder left from an earlier run is
             // reused.
-            DirectoryInfo mc = new DirectoryInfo(Application.StartupPath + @"\Temp");
-            mc.Create();
+            DirectoryInfo tempFolder = new DirectoryInfo(Application.StartupPath + @"\Temp");
+            tempFolder.Create();
             Converters.CreateReg();
             RegistryKey reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\FreeEditor");
             // If RegKey is absent, GetValue returns null and ToString throws, so the rest of Load
@@ -445,8 +445,8 @@ namespace XMLViewer
         }
 
         /// <summary>
-        /// On success, sourcePath holds the user's original file and dt holds its contents parsed
-        /// as a DataSet. Read and copy errors are reported instead of thrown.
+        /// On success, sourcePath holds the user's original file and dsTables holds its contents
+        /// parsed as a DataSet. Read and copy errors are reported instead of thrown.
         /// </summary>
         private void buttonLoadXML_Click(object sender, System.EventArgs e)
         {
@@ -454,18 +454,17 @@ namespace XMLViewer
             {
                 OpenFileDialog dlg = new OpenFileDialog();
                 dlg.Filter = "XML File|*.xml";
-                DialogResult res = dlg.ShowDialog();
-                if (res == DialogResult.OK)
+                if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    FileInfo mc = new FileInfo(dlg.FileName);
-                    // The working copy is made and the file read before sourcePath and dt
+                    FileInfo file = new FileInfo(dlg.FileName);
+                    // The working copy is made and the file read before sourcePath and dsTables
                     // change. A failed copy or read lands in the catch and leaves the previously
                     // loaded file in place. Any earlier XMLTemp.xml is overwritten.
-                    mc.CopyTo(Application.StartupPath + @"\Temp\XMLTemp.xml",true);
+                    file.CopyTo(Application.StartupPath + @"\Temp\XMLTemp.xml",true);
                     DataSet ds = new DataSet();
                     ds.ReadXml(dlg.FileName);
                     sourcePath = dlg.FileName;
-                    dt = ds;
+                    dsTables = ds;
                     enableButtons();
                 }
             }
@@ -497,9 +496,9 @@ namespace XMLViewer
 
         private void butTreeView_Click(object sender, System.EventArgs e)
         {
-            // A null dt means no file has loaded yet, so the prompt label is shown again instead
-            // of opening a view. The other three click handlers do the same.
-            if (dt == null)
+            // A null dsTables means no file has loaded yet, so the prompt label is shown again
+            // instead of opening a view. The other three click handlers do the same.
+            if (dsTables == null)
             {
                 lblLoadXML.Visible = true;
                 return;
@@ -513,30 +512,30 @@ namespace XMLViewer
 
         private void butTableView_Click(object sender, System.EventArgs e)
         {
-            if (dt == null)
+            if (dsTables == null)
             {
                 lblLoadXML.Visible = true;
                 return;
             }
            
-            Form FormTableView = new XMLTable(dt);
+            Form FormTableView = new XMLTable(dsTables);
             FormTableView.Show();
         }
 
         private void butXMLEditor_Click(object sender, System.EventArgs e)
         {
-            if (dt == null)
+            if (dsTables == null)
             {
                 lblLoadXML.Visible = true;
                 return;
             }
-            Form xmleditor = new Editor(sourcePath, dt);
+            Form xmleditor = new Editor(sourcePath, dsTables);
             xmleditor.Show();
         }
 
         private void buttonXSLEditor_Click(object sender, System.EventArgs e)
         {
-            if (dt == null)
+            if (dsTables == null)
             {
                 lblLoadXML.Visible = true;
                 return;
@@ -551,7 +550,7 @@ namespace XMLViewer
         /// </summary>
         private void buttonXSLEditor_MouseHover(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 buttonXSLEditor.Image = Properties.Resources.XSLEditor_hover;
             }
@@ -559,7 +558,7 @@ namespace XMLViewer
 
         private void buttonXSLEditor_MouseLeave(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 buttonXSLEditor.Image = Properties.Resources.XSLEditor;
             }
@@ -567,7 +566,7 @@ namespace XMLViewer
 
         private void butTableView_MouseHover(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 butTableView.Image = Properties.Resources.TableView_hover;
             }
@@ -575,7 +574,7 @@ namespace XMLViewer
 
         private void butTableView_MouseLeave(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 butTableView.Image = Properties.Resources.TableView;
             }
@@ -583,7 +582,7 @@ namespace XMLViewer
 
         private void butXMLEditor_MouseHover(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 butXMLEditor.Image = Properties.Resources.XMLEditor_hover;
             }
@@ -591,7 +590,7 @@ namespace XMLViewer
 
         private void butXMLEditor_MouseLeave(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 butXMLEditor.Image = Properties.Resources.XMLEditor;
             }
@@ -599,7 +598,7 @@ namespace XMLViewer
 
         private void butTreeView_MouseHover(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 butTreeView.Image = Properties.Resources.TreeView_hover;
             }
@@ -607,7 +606,7 @@ namespace XMLViewer
 
         private void butTreeView_MouseLeave(object sender, System.EventArgs e)
         {
-            if (dt != null)
+            if (dsTables != null)
             {
                 butTreeView.Image = Properties.Resources.TreeView;
             }
@@ -674,11 +673,11 @@ namespace XMLViewer
         {
             try
             {
-                DirectoryInfo mc = new DirectoryInfo(Application.StartupPath + @"\Temp");
+                DirectoryInfo tempFolder = new DirectoryInfo(Application.StartupPath + @"\Temp");
 
                 // The recursive delete also removes XMLTemp.xml. A failure is only shown in a
                 // message box and the form still closes.
-                mc.Delete(true);
+                tempFolder.Delete(true);
 
             }
             catch (Exception ex)
