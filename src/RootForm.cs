@@ -39,7 +39,7 @@ namespace XMLViewer
         private System.Windows.Forms.PictureBox butRegister;
         private System.Windows.Forms.Panel panelAbout;
         private System.Windows.Forms.Label lbAbout;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel aboutLinkLabel;
         public System.Windows.Forms.PictureBox butTreeView;
         private Label lbBack;
         
@@ -97,7 +97,7 @@ namespace XMLViewer
             this.RegLabel = new System.Windows.Forms.Label();
             this.panelAbout = new System.Windows.Forms.Panel();
             this.lbBack = new System.Windows.Forms.Label();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.aboutLinkLabel = new System.Windows.Forms.LinkLabel();
             this.lbAbout = new System.Windows.Forms.Label();
             this.paneRoot.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.butAbout)).BeginInit();
@@ -335,7 +335,7 @@ namespace XMLViewer
             // panelAbout
             // 
             this.panelAbout.Controls.Add(this.lbBack);
-            this.panelAbout.Controls.Add(this.linkLabel1);
+            this.panelAbout.Controls.Add(this.aboutLinkLabel);
             this.panelAbout.Controls.Add(this.lbAbout);
             this.panelAbout.Location = new System.Drawing.Point(12, 12);
             this.panelAbout.Name = "panelAbout";
@@ -355,21 +355,21 @@ namespace XMLViewer
             this.lbBack.Text = "<-- Back";
             this.lbBack.Click += new System.EventHandler(this.lbBack_Click);
             // 
-            // linkLabel1
+            // aboutLinkLabel
             // 
-            this.linkLabel1.ActiveLinkColor = System.Drawing.Color.DarkRed;
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.BackColor = System.Drawing.Color.Transparent;
-            this.linkLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.linkLabel1.ForeColor = System.Drawing.Color.DarkRed;
-            this.linkLabel1.LinkColor = System.Drawing.Color.Maroon;
-            this.linkLabel1.Location = new System.Drawing.Point(122, 166);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(115, 13);
-            this.linkLabel1.TabIndex = 1;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "www.syrovan-tools.example";
-            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.aboutLinkLabel.ActiveLinkColor = System.Drawing.Color.DarkRed;
+            this.aboutLinkLabel.AutoSize = true;
+            this.aboutLinkLabel.BackColor = System.Drawing.Color.Transparent;
+            this.aboutLinkLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.aboutLinkLabel.ForeColor = System.Drawing.Color.DarkRed;
+            this.aboutLinkLabel.LinkColor = System.Drawing.Color.Maroon;
+            this.aboutLinkLabel.Location = new System.Drawing.Point(122, 166);
+            this.aboutLinkLabel.Name = "aboutLinkLabel";
+            this.aboutLinkLabel.Size = new System.Drawing.Size(115, 13);
+            this.aboutLinkLabel.TabIndex = 1;
+            this.aboutLinkLabel.TabStop = true;
+            this.aboutLinkLabel.Text = "www.syrovan-tools.example";
+            this.aboutLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.aboutLinkLabel_LinkClicked);
             // 
             // lbAbout
             // 
@@ -693,7 +693,7 @@ namespace XMLViewer
             paneRoot.Visible = true;
         }
 
-        private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void aboutLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             // Unlike SiteLinkLable, this names IExplore explicitly, so it needs that program to be
             // resolvable on the machine.
